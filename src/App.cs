@@ -33,9 +33,6 @@ namespace PhotoBrowser
             if (rootFrame == null)
             {
                 rootFrame = new global::Windows.UI.Xaml.Controls.Frame();
-                if (args.PreviousExecutionState == global::Windows.ApplicationModel.Activation.ApplicationExecutionState.Terminated)
-                {
-                }
                 global::Windows.UI.Xaml.Window.Current.Content = rootFrame;
             }
             // Navigate only when the frame shows no page, so reactivating does not replace the
